@@ -1,0 +1,59 @@
+using System.Drawing;
+using System.Resources;
+
+namespace Thrower.Properties
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+	[global::System.Diagnostics.DebuggerNonUserCode]
+	internal class Resources
+	{
+		private static ResourceManager resourceMan;
+
+		private static global::System.Globalization.CultureInfo resourceCulture;
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal Resources()
+		{
+		}
+
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		internal static ResourceManager ResourceManager
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				if (object.ReferenceEquals(resourceMan, (object)null))
+				{
+					ResourceManager resourceManager = new ResourceManager("Thrower.Properties.Resources", typeof(Resources).Assembly);
+					resourceMan = resourceManager;
+				}
+				return resourceMan;
+			}
+		}
+
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		internal static global::System.Globalization.CultureInfo Culture
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return resourceCulture;
+			}
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				resourceCulture = value;
+			}
+		}
+
+		internal static Bitmap ThrowError
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("ThrowError", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Runtime.CompilerServices;
+
+namespace Thrower.Properties
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+	internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+	{
+		public static Settings Default
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return defaultInstance;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Settings()
+		{
+		}
+
+		private static Settings defaultInstance = (Settings)Synchronized(new Settings());
+	}
+}
