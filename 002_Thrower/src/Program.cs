@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Thrower
@@ -10,7 +9,6 @@ namespace Thrower
 		/// Windows Forms requires a single-threaded apartment for the UI thread.
 		/// </summary>
 		[STAThread]
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void Main(string[] Args)
 		{
 			Application.EnableVisualStyles();

@@ -11,7 +11,6 @@ namespace Thrower.Properties
 
 		private static global::System.Globalization.CultureInfo resourceCulture;
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal Resources()
 		{
 		}
@@ -19,7 +18,6 @@ namespace Thrower.Properties
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
 		internal static ResourceManager ResourceManager
 		{
-			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				if (object.ReferenceEquals(resourceMan, (object)null))
@@ -34,12 +32,10 @@ namespace Thrower.Properties
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
 		internal static global::System.Globalization.CultureInfo Culture
 		{
-			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return resourceCulture;
 			}
-			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				resourceCulture = value;
@@ -48,7 +44,6 @@ namespace Thrower.Properties
 
 		internal static Bitmap ThrowError
 		{
-			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				object @object = ResourceManager.GetObject("ThrowError", resourceCulture);

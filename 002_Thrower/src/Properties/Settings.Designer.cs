@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace Thrower.Properties
 {
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
@@ -7,14 +5,12 @@ namespace Thrower.Properties
 	{
 		public static Settings Default
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return defaultInstance;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Settings()
 		{
 		}
