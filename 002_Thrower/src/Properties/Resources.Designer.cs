@@ -20,10 +20,9 @@ namespace Thrower.Properties
 		{
 			get
 			{
-				if (object.ReferenceEquals(resourceMan, (object)null))
+				if (object.ReferenceEquals(resourceMan, null))
 				{
-					ResourceManager resourceManager = new ResourceManager("Thrower.Properties.Resources", typeof(Resources).Assembly);
-					resourceMan = resourceManager;
+					resourceMan = new ResourceManager("Thrower.Properties.Resources", typeof(Resources).Assembly);
 				}
 				return resourceMan;
 			}
@@ -46,8 +45,7 @@ namespace Thrower.Properties
 		{
 			get
 			{
-				object @object = ResourceManager.GetObject("ThrowError", resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)ResourceManager.GetObject("ThrowError", resourceCulture);
 			}
 		}
 	}
