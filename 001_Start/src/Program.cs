@@ -8,9 +8,9 @@ namespace Start
 {
     static class Program
     {
-        /// 
+        /// <summary>
         /// 应用程序的主入口点。
-        /// 
+        /// </summary>
         [STAThread]
         static void Main(string[] Args)
         {

@@ -3,9 +3,9 @@ using Microsoft.Win32;
 
 namespace Vsin
 {
-    /// 
+    /// <summary>
     /// 程序的版本与注册表项 HKEY_CURRENT_USER\Software\Vsin\Bugu。
-    /// 
+    /// </summary>
     static class Version
     {
         public const string VersionDevelop = "1.0.0";
